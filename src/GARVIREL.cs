@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using mshtml;
-using HidDevice;
 using Microsoft.Win32;
 
 namespace GARVIREL
