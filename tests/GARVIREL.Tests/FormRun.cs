@@ -33,7 +33,7 @@ namespace GARVIREL.Tests
         }
 
         /// <summary>Starts the form as Main does, with the options that the config file holds now.</summary>
-        public static GARVIREL Start()
+        static GARVIREL Start()
         {
             GARVIREL form = new GARVIREL();
             form.Show();
@@ -50,7 +50,7 @@ namespace GARVIREL.Tests
         }
 
         /// <summary>Puts the saved settings back as shipped: every option off, the first model.</summary>
-        public static void ResetSettings()
+        static void ResetSettings()
         {
             Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             foreach (KeyValueConfigurationElement setting in config.AppSettings.Settings)
