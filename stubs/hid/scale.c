@@ -66,11 +66,8 @@ static int issued(int handle)
     return handle > 0x100 && handle <= last_handle;
 }
 
-static void command(uint8_t c)
+static void command(uint8_t c, double gross)
 {
-    double gross;
-    char model[32];
-    scale_attached(&gross, model);
     power_off = c & 1;
     if (!(c & 2))
         tare = gross;
@@ -89,16 +86,14 @@ static void command(uint8_t c)
 }
 
 /* The 9-byte input report: [1] status and unit, [2] and [3] the net weight. */
-static void report(uint8_t *r)
+static void report(uint8_t *r, double gross, const char *model)
 {
-    double gross, net;
-    char model[32];
+    double net;
     long v, max;
     int pp330n;
     uint8_t code;
 
     memset(r, 0, REPORT_LENGTH);
-    scale_attached(&gross, model);
     if (power_off)
         return;
     net = holding ? held_net : gross - tare;
@@ -192,7 +187,7 @@ uint8_t HidD_SetFeature(int handle, const uint8_t *buffer, int length)
     if (!issued(handle) || length < 3 || !scale_attached(&gross, model))
         return 0;
     if (buffer[1] == 0xA0)
-        command(buffer[2]);
+        command(buffer[2], gross);
     return 1;
 }
 
@@ -268,7 +263,7 @@ int ReadFile(int handle, uint8_t *buffer, int length, int *read, OVERLAPPED *ove
     char model[32];
     if (!issued(handle) || length < REPORT_LENGTH || !scale_attached(&gross, model))
         return 0;
-    report(buffer);
+    report(buffer, gross, model);
     if (read)
         *read = REPORT_LENGTH;
     if (overlapped) {
