@@ -9,7 +9,7 @@
  *
  * The scale: the file named by GARVIREL_SCALE holds the gross weight in grams and, optionally
  * after it, the model that is plugged in. It is read again for every report. Variable unset or
- * file missing: no scale is attached. Power, tare, hold and unit are the scale's own state.
+ * file missing: no scale is attached. Power, tare, hold and unit are the scale's own state, lost when it is unplugged.
  */
 #include <math.h>
 #include <stdint.h>
@@ -46,15 +46,20 @@ static int holding;
 static double held_net;
 static int unit_bits = 3; /* bits 5..3 of the command byte: pounds:ounces with fractions */
 
-/* Reads the gross weight and the model from the file; 0 when no scale is attached. */
+/* Reads the gross weight and the model from the file; 0 when no scale is attached.
+   A scale that is unplugged loses its state: plugged in again, it is on, untared and not held. */
 static int scale_attached(double *gross, char *model)
 {
     const char *name = getenv("GARVIREL_SCALE");
     FILE *f = name ? fopen(name, "r") : NULL;
     *gross = 0;
     model[0] = 0;
-    if (!f)
+    if (!f) {
+        power_off = holding = 0;
+        tare = 0;
+        unit_bits = 3;
         return 0;
+    }
     if (fscanf(f, "%lf %31s", gross, model) < 1)
         *gross = 0;
     fclose(f);
