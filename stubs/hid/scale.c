@@ -10,6 +10,7 @@
  * The scale: the file named by GARVIREL_SCALE holds the gross weight in grams and, optionally
  * after it, the model that is plugged in. It is read again for every report. Variable unset or
  * file missing: no scale is attached. Power, tare, hold and unit are the scale's own state, lost when it is unplugged.
+ * Plugged in (the file appears where it was missing) or switched on, the scale first shows its power-on display.
  */
 #include <math.h>
 #include <stdint.h>
@@ -45,6 +46,8 @@ static double tare;
 static int holding;
 static double held_net;
 static int unit_bits = 3; /* bits 5..3 of the command byte: pounds:ounces with fractions */
+static int was_missing; /* the file was missing when last looked for */
+static int power_on_display; /* the next reading shows every segment */
 
 /* Reads the gross weight and the model from the file; 0 when no scale is attached.
    A scale that is unplugged loses its state: plugged in again, it is on, untared and not held. */
@@ -58,7 +61,12 @@ static int scale_attached(double *gross, char *model)
         power_off = holding = 0;
         tare = 0;
         unit_bits = 3;
+        was_missing = 1;
         return 0;
+    }
+    if (was_missing) {
+        was_missing = 0;
+        power_on_display = 1;
     }
     if (fscanf(f, "%lf %31s", gross, model) < 1)
         *gross = 0;
@@ -73,6 +81,8 @@ static int issued(int handle)
 
 static void command(uint8_t c, double gross)
 {
+    if (power_off && !(c & 1))
+        power_on_display = 1;
     power_off = c & 1;
     if (!(c & 2))
         tare = gross;
@@ -101,8 +111,13 @@ static void report(uint8_t *r, double gross, const char *model)
     memset(r, 0, REPORT_LENGTH);
     if (power_off)
         return;
-    net = holding ? held_net : gross - tare;
     pp330n = strcmp(model, "PP-330N") == 0;
+    if (power_on_display) {
+        power_on_display = 0;
+        r[1] = pp330n ? 13 : 6;
+        return;
+    }
+    net = holding ? held_net : gross - tare;
     if (pp330n) {
         v = lround(fabs(net) / 2.8349523125); /* tenths of an ounce */
         max = 0xFFFF;

@@ -25,9 +25,11 @@ namespace GARVIREL.Tests
             ResetSettings();
             Directory.CreateDirectory(Folder);
             Environment.SetEnvironmentVariable("GARVIREL_SCALE", Path.Combine(Folder, "scale.txt"));
+            ScaleStatus(); // no scale yet: an earlier test's scale is unplugged
             if (scale != null)
             {
                 Scale(scale);
+                ScaleStatus(); // plugged in before the program starts, it shows its power-on display then
             }
             Form = Start();
         }

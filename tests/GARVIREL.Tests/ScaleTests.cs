@@ -42,9 +42,10 @@ namespace GARVIREL.Tests
                 Assert.Equal(0, FormRun.ScaleStatus());
                 FormRun.Run(1000);
                 Assert.False(run.Visible("pictDigit1P"));
+                run.Scale("2000");
                 run.Click("btnONOFF");
+                Assert.True(FormRun.WaitFor(() => run.Weight == "4.409" && run.Visible("pictDigit1P")));
                 Assert.Equal(7, FormRun.ScaleStatus());
-                Assert.True(FormRun.WaitFor(() => run.Visible("pictDigit1P")));
             }
         }
 
@@ -114,6 +115,22 @@ namespace GARVIREL.Tests
                 run.Control<ComboBox>("comboBoxModel").SelectedItem = "PP-330N";
                 run.Unit("rdoKg");
                 Assert.True(FormRun.WaitFor(() => run.Weight == "1.2"));
+            }
+        }
+
+        [Fact]
+        public void AScalePluggedInAfterThePP330NReadsRight()
+        {
+            using (FormRun run = new FormRun("1234 PP-330N"))
+            {
+                run.Control<ComboBox>("comboBoxModel").SelectedItem = "PP-330N";
+                run.Unit("rdoKg");
+                Assert.True(FormRun.WaitFor(() => run.Weight == "1.2"));
+                run.Unplug();
+                Assert.True(FormRun.WaitFor(() => run.Status == "Scale not connected"));
+                run.Scale("1234");
+                run.Control<ComboBox>("comboBoxModel").SelectedItem = "PS-10USB";
+                Assert.True(FormRun.WaitFor(() => run.Weight == "2.72"));
             }
         }
 
