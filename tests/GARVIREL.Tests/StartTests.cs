@@ -21,12 +21,21 @@ namespace GARVIREL.Tests
         [Fact]
         public void ModelChoiceSetsTitleAndUnits()
         {
-            using (FormRun run = new FormRun())
+            using (FormRun run = new FormRun("1234"))
             {
                 run.Control<ComboBox>("comboBoxModel").SelectedItem = "PS-75USB";
                 Assert.Equal("Postal Scale - PS-75USB", run.Form.Text);
                 Assert.False(run.Control<RadioButton>("rdoGm").Enabled);
                 Assert.True(run.Control<RadioButton>("rdoKg").Enabled);
+
+                // A unit that the PP-330N disables gives way to KG.
+                foreach (string unit in new[] { "rdoGm", "rdoLBOZDec" })
+                {
+                    run.Control<ComboBox>("comboBoxModel").SelectedItem = "PS-10USB";
+                    run.Unit(unit);
+                    run.Control<ComboBox>("comboBoxModel").SelectedItem = "PP-330N";
+                    Assert.True(run.Control<RadioButton>("rdoKg").Checked, unit);
+                }
             }
         }
 

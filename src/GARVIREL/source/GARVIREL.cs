@@ -139,10 +139,10 @@ namespace GARVIREL
                     rdoLB.Enabled = true;
                     rdoKg.Enabled = true;
 
-                    if ((rdoGm.Checked || rdoOZ.Checked) && isDeviceON)
+                    if ((rdoGm.Checked || rdoOZ.Checked || rdoLBOZDec.Checked || rdoLBOZFract.Checked) && isDeviceON)
                     {
-                        rdoLBOZFract.Checked = true;
-                        ChangeUnit(3); // Sets weight in LBOZFract
+                        rdoKg.Checked = true;
+                        ChangeUnit(7); // Sets weight in KG
                     }
                     if (currentScale == 1) // Switching from PS USB
                     {
