@@ -214,14 +214,14 @@ namespace GARVIREL
                 case 132: // 132 1000 0100 |+-0+4
                 case 139: // 139 1000 1011 |+-0+B
                     DrawOverload(true);
-                    Clipboard.SetText("");
+                    Clipboard.Clear();
                     break;
                 case 5: //0 +0+5
                 case 140: //140 1000 1100 |+-0+C
                 case 133: //133 1000 0101 |+-0+5
                 case 12: //0 +0+C
                     DrawOverload(false);
-                    Clipboard.SetText("");
+                    Clipboard.Clear();
                     break;
                 case 6:
                 case 134:

@@ -46,6 +46,13 @@ namespace GARVIREL.Tests
                 run.Click("btnONOFF");
                 Assert.True(FormRun.WaitFor(() => run.Weight == "4.409" && run.Visible("pictDigit1P")));
                 Assert.Equal(7, FormRun.ScaleStatus());
+
+                // Pressed while the form still takes a replugged scale for unplugged: the scale is on, so reading goes on.
+                run.Unplug();
+                Assert.True(FormRun.WaitFor(() => run.Status == "Scale not connected"));
+                run.Scale("1234");
+                run.Click("btnONOFF");
+                Assert.True(FormRun.WaitFor(() => run.Status == "Scale connected" && run.Weight == "2.72"));
             }
         }
 
@@ -137,9 +144,11 @@ namespace GARVIREL.Tests
         [Fact]
         public void OverCapacityShowsTheOverloadDisplay()
         {
-            using (FormRun run = new FormRun("12000"))
+            using (FormRun run = new FormRun("1234"))
             {
-                Assert.True(FormRun.WaitFor(() => run.Status == "Scale connected" && run.Visible("pictDigit1000P") && run.Visible("pictDigit1P")));
+                Assert.True(FormRun.WaitFor(() => run.Weight == "2.72"));
+                run.Scale("12000");
+                Assert.True(FormRun.WaitFor(() => run.Visible("pictDigit1000P") && run.Visible("pictDigit1P") && run.Weight == "0.000"));
                 Assert.False(run.Visible("pictLB"));
                 Assert.False(run.Visible("pictColon"));
             }

@@ -267,7 +267,7 @@ namespace GARVIREL {
                 bool result = ExecuteCommand(ONOFFBUFFER);
                 if (result) {
                     lblError.Text = "Success";
-                    if (isDeviceON) {
+                    if (isDeviceON && isConnected) {
                         isDeviceON = false;
                         pictDigit10000P.Visible = false;
                         timerRead.Enabled = false;
