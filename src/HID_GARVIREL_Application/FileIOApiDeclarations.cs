@@ -17,6 +17,8 @@ namespace HID_GARVIREL_Application
         public const int FILE_FLAG_OVERLAPPED = 0x40000000;
         public const int INVALID_HANDLE_VALUE = -1;
         public const int WAIT_OBJECT_0 = 0;
+        public const int INFINITE = -1;
+        public const int ERROR_IO_PENDING = 997;
 
         [StructLayout(LayoutKind.Sequential)]
         public struct SECURITY_ATTRIBUTES
@@ -45,7 +47,7 @@ namespace HID_GARVIREL_Application
         [DllImport("kernel32.dll", CharSet = CharSet.Unicode)]
         public static extern int CreateEvent(IntPtr lpEventAttributes, int bManualReset, int bInitialState, string lpName);
 
-        [DllImport("kernel32.dll")]
+        [DllImport("kernel32.dll", SetLastError = true)]
         public static extern int ReadFile(int hFile, IntPtr lpBuffer, int nNumberOfBytesToRead, ref int lpNumberOfBytesRead, IntPtr lpOverlapped);
 
         [DllImport("kernel32.dll")]

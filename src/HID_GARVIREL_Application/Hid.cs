@@ -81,7 +81,8 @@ namespace HID_GARVIREL_Application
                 try
                 {
                     Marshal.StructureToPtr(overlapped, unmanagedOverlapped, false);
-                    FileIOApiDeclarations.ReadFile(readHandle, unmanagedBuffer, inputReportBuffer.Length, ref numberOfBytesRead, unmanagedOverlapped);
+                    bool pending = FileIOApiDeclarations.ReadFile(readHandle, unmanagedBuffer, inputReportBuffer.Length, ref numberOfBytesRead, unmanagedOverlapped) == 0
+                        && Marshal.GetLastWin32Error() == FileIOApiDeclarations.ERROR_IO_PENDING;
 
                     if (FileIOApiDeclarations.WaitForSingleObject(eventObject, ReadTimeout) == FileIOApiDeclarations.WAIT_OBJECT_0)
                     {
@@ -90,8 +91,12 @@ namespace HID_GARVIREL_Application
                     }
                     else
                     {
-                        // No report in time: cancel the read and give up the device.
+                        // No report in time: cancel the read, let it end before its memory is freed, and give up the device.
                         FileIOApiDeclarations.CancelIo(readHandle);
+                        if (pending)
+                        {
+                            FileIOApiDeclarations.WaitForSingleObject(eventObject, FileIOApiDeclarations.INFINITE);
+                        }
                         FileIOApiDeclarations.CloseHandle(hidHandle);
                         FileIOApiDeclarations.CloseHandle(readHandle);
                         FileIOApiDeclarations.CloseHandle(writeHandle);
