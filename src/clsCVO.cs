@@ -11,13 +11,13 @@ namespace GARVIREL
                 // Find the IE window
                 SHDocVw.ShellWindows shellWindows = new
                 SHDocVw.ShellWindows();
-                    try
-                    {
                         string filename, sTag;
                         int i;
 
                         foreach (SHDocVw.InternetExplorer ie in shellWindows)
                         {
+                    try
+                    {
                             filename = System.IO.Path.GetFileNameWithoutExtension
                             (ie.FullName).ToLower();
 
@@ -25,6 +25,10 @@ namespace GARVIREL
                             {
                                 mshtml.IHTMLDocument2 htmlDoc =
                                     ie.Document as mshtml.IHTMLDocument2;
+                                if (htmlDoc == null)
+                                {
+                                    continue;
+                                }
                                 switch (iPage)
                                 {
                                     case 1:
@@ -269,9 +273,12 @@ namespace GARVIREL
                                         break;
                                 }
                             }
-                        }
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        lblError.Text = ex.Message;
+                    }
+                        }
         }
     }
 }
