@@ -1,505 +1,729 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Runtime.InteropServices;
+using System.Configuration;
+using System.Globalization;
+using System.Threading;
+using System.Collections.Generic;
 using mshtml;
-using Microsoft.Win32;
 
-namespace GARVIREL
-{
-    public partial class GARVIREL : Form
-    {
-        private void DrawIcon(string sIcon, bool IsVisible)
-        {
-            if (currentScale == 0)
-            {
-                switch (sIcon)
-                {
-                    case ":":
-                        pictColon.Visible = IsVisible;
-                        break;
-                    case ":2":
-                        pictDot10P.Visible = IsVisible;
-                        break;
-                    case ".0":
-                        pictDot100P.Visible = IsVisible;
-                        break;
-                    case ".":
-                        pictDot1000P.Visible = IsVisible;
-                        break;
-                    case ".2":
-                        pictDot1P.Visible = IsVisible;
-                        break;
-                    case "GM":
-                        pictGM.Visible = IsVisible;
-                        break;
-                    case "KG0":
-                        pictKG.Visible = IsVisible;
-                        break;
-                    case "LB":
-                        pictLB.Visible = IsVisible;
-                        break;
-                    case "OZ":
-                        pictOZ.Visible = IsVisible;
-                        break;
-                    case "HOLD":
-                        pictLock.Visible = IsVisible;
-                        break;
-                    case "AC":
-                        pictPlug.Visible = IsVisible;
-                        break;
-                    case "BAT":
-                        pictBattery.Visible = IsVisible;
-                        break;
-                    case "USB":
-                        pictUSB.Visible = IsVisible;
-                        break;
+namespace GARVIREL {
+    /// <summary>
+    /// This application demonstrates how to exchange data with a HID device. 
+    /// </summary>
+
+    public partial class GARVIREL : System.Windows.Forms.Form {
+
+        #region "Device parameters"
+        private const int wVID = 0x4D9;
+        private const int wPID = unchecked((int)0x8010);
+        private const short DeviceON = unchecked((short)222);
+        private const short DeviceOFF = unchecked((short)223);
+        private const short DeviceHoldON = unchecked((short)128);
+        private const short DeviceHoldOFF = unchecked((short)4);
+        private const short OZ = unchecked((short)2);
+        private const short LBOZDec = unchecked((short)3);
+        private const short LBOZFract = unchecked((short)4);
+        private const short LB = unchecked((short)5);
+        private const short GM = unchecked((short)1);
+        private const short KG = unchecked((short)6);
+        #endregion
+
+        #region "Shipping Type"
+        private const int Fedex = 1;
+        private const int USPS = 2;
+        private const int UPS = 3;
+        #endregion
+
+        #region "Defualt web site"
+        private const string sFedexDefaultURL = @"http://www.fedex.com/";
+        private const string sUSPSDefaultURL = @"http://postcalc.usps.gov/";
+        private const string sUPSDefaultURL = @"https://wwwapps.ups.com/ctc/request?loc=en_US&WT.svl=SubNav";
+        #endregion
+
+        #region "Dialog message and caption"
+        private const string sDialogMessage = @"Please browse the appropriate URL to proceed with send weight to page functionality. " + "\n" + "Do not show this message again!";
+
+        private const string sDialogCaption = "caption";
+        #endregion
+
+        #region USPS Element
+        private IHTMLElement wbrElmFedex = null;
+        private IHTMLElement wbrElmFedexStandalone = null;
+        private IHTMLElement wbrElmFedexHome = null;
+        private IHTMLElement wbrElmFedexNonSecureForm0 = null;
+        private IHTMLElement wbrElmFedexNonSecureForm1 = null;
+        private IHTMLElement wbrElmFedexNonSecureForm2 = null;
+        private IHTMLElement wbrElmFedexNonSecureForm3 = null;
+        private IHTMLElement wbrElmFedexNonSecureForm4 = null;
+        private IHTMLElement wbrElmFedexNonSecureForm5 = null;
+        private IHTMLElement wbrElmFedexTruckLoadEntry0 = null;
+        private IHTMLElement wbrElmFedexTruckLoadEntry1 = null;
+        private IHTMLElement wbrElmFedexTruckLoadEntry2 = null;
+        private IHTMLElement wbrElmFedexTruckLoadEntry3 = null;
+        private IHTMLElement wbrElmFedexTruckLoadEntry4 = null;
+        private IHTMLElement wbrElmUSPSPound = null;
+        private IHTMLElement wbrElmUSPSOunces = null;
+        private IHTMLElement wbrElmUPS1 = null;
+        private IHTMLElement wbrElmUPS2 = null;
+        private IHTMLElement wbrElmUPS3 = null;
+        private IHTMLElement wbrElmUPSGroundFreight1 = null;
+        private IHTMLElement wbrElmUPSGroundFreight2 = null;
+        private IHTMLElement wbrElmUPSGroundFreight3 = null;
+        private IHTMLElement wbrElmUPSGroundFreight4 = null;
+        private IHTMLElement wbrElmUPSGroundFreight5 = null;
+        private IHTMLElement wbrElmUPSGroundFreight6 = null;
+        private IHTMLElement wbrElmUPSGroundFreight7 = null;
+        private IHTMLElement wbrElmUPSGroundFreight8 = null;
+        private IHTMLElement wbrElmUPSGroundFreight9 = null;
+        private IHTMLElement wbrElmUPSGroundFreight10 = null;
+        private IHTMLElement wbrElmUPSAirFreight1 = null;
+        private IHTMLElement wbrElmUPSAirFreight2 = null;
+        private IHTMLElement wbrElmUPSAirFreight3 = null;
+        private IHTMLElement wbrElmUPSAirFreight4 = null;
+        private IHTMLElement wbrElmUPSAirFreight5 = null;
+        private IHTMLElement wbrElmUPSTruckload = null;
+        private IHTMLElement wbrElmUPSOcean = null;
+
+        private IHTMLElement wbrElmUPSfreightServiceWeight = null;
+        private IHTMLElement InternetUSPSTag0 = null;
+        private IHTMLElement InternetUSPSTag1 = null;
+        private IHTMLElement InternetUSPSTag2 = null;
+        private IHTMLElement InternetUSPSTag3 = null;
+        private IHTMLElement InternetUSPSTag4 = null;
+        private IHTMLElement InternetUSPSTag5 = null;
+        private IHTMLElement InternetUSPSTag6 = null;
+        private IHTMLElement InternetUSPSTag7 = null;
+        private IHTMLElement InternetUSPSTag8 = null;
+        private IHTMLElement InternetUSPSRadTag0 = null;
+        private IHTMLElement InternetUSPSRadTag1 = null;
+        private IHTMLElement InternetUSPSRadTag2 = null;
+        private IHTMLElement InternetUSPSRadTag3 = null;
+        private IHTMLElement InternetUSPSRadTag4 = null;
+        #endregion
+
+        #region Indicator of USPS
+
+        string strIsUSPS = "1";
+
+        #endregion
+
+        #region "Device Management Instances and Wrappers"
+
+        private HID_GARVIREL_Application.DeviceManagement _MyDeviceManagement = new HID_GARVIREL_Application.DeviceManagement();
+        private HID_GARVIREL_Application.Hid _MyHID = new HID_GARVIREL_Application.Hid();
+
+        #endregion
+
+        private string _MyDevicePathName;
+        private bool _MyDeviceDetected;
+
+        private IntPtr _DeviceNotificationHandle;
+
+        private string HIDUsage;
+
+        System.Windows.Forms.Timer tTare = new System.Windows.Forms.Timer();
+        System.Windows.Forms.Timer tHold = new System.Windows.Forms.Timer();
+
+        byte[] InFeatureReportBuffer = new byte[9];
+        byte[] OutFeatureReportBuffer = new byte[9];
+        byte scaleCommand;
+        int _HIDHandle;
+        int _ReadHandle;
+        int _WriteHandle;
+
+        bool isDeviceON;
+        int UnitNumber;
+        int currentUnit;
+        int currentScale;
+        int dotunit;
+
+        int a;
+        int wlb;
+
+        bool currentStatus;
+        bool ScaleConnect;
+        bool ModeHold;
+        bool isConnected;
+
+        string sWebDataLBOnly = "";
+        string sWebDataLB = "";
+        string sWebDataOZ = "";
+        string sWebDataLBRounded = "";
+        string sWebDataOZRounded = "";
+
+        int TareFlashTimes;
+        int HoldFlashTimes;
+
+        bool[] FindUSPSExt = new bool[9];
+
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.MenuStrip msOptions;
+        private System.Windows.Forms.ToolStripMenuItem tsmOptions;
+        private System.Windows.Forms.ToolStripMenuItem tsmiAlwaysOnTop;
+        private System.Windows.Forms.ToolStripMenuItem tsmiRoundToInteger;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSendWToClipboard;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSendWToUSPS;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSendWToUPS;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSendWToFedex;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Label lblModel;
+        private System.Windows.Forms.Label lblError;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.ToolStripStatusLabel tssDeviceStatus;
+        private System.Windows.Forms.ToolStripStatusLabel tssRoundToInt;
+        private System.Windows.Forms.ToolStripStatusLabel tssDevicePlatform;
+        private System.Windows.Forms.Timer timerRead;
+        private System.Windows.Forms.ComboBox comboBoxModel;
+        private System.Windows.Forms.ImageList imageListDigitSmall;
+        private System.Windows.Forms.Timer timerTare;
+        private System.Windows.Forms.ImageList imageListDigits;
+        private System.Windows.Forms.Timer timerHold;
+        private System.Windows.Forms.TableLayoutPanel tblLayPnlMain;
+        private System.Windows.Forms.TableLayoutPanel tblLayPnlControls;
+        private System.Windows.Forms.GroupBox gbMeasurements;
+        private System.Windows.Forms.TableLayoutPanel tblLayPnlUnits;
+        private System.Windows.Forms.RadioButton rdoKg;
+        private System.Windows.Forms.RadioButton rdoGm;
+        private System.Windows.Forms.RadioButton rdoLBOZ;
+        private System.Windows.Forms.RadioButton rdoOZ;
+        private System.Windows.Forms.RadioButton rdoLB;
+        private System.Windows.Forms.RadioButton rdoLBOZDec;
+        private System.Windows.Forms.RadioButton rdoLBOZFract;
+        private System.Windows.Forms.TableLayoutPanel tblLayPnlButtons;
+        private System.Windows.Forms.Button btnONOFF;
+        private System.Windows.Forms.Button btnHold;
+        private System.Windows.Forms.Button btnTare;
+        private System.Windows.Forms.TableLayoutPanel tblLayPnlModels;
+        private System.Windows.Forms.TableLayoutPanel tblLayPnlDisplay;
+        private System.Windows.Forms.PictureBox pictSmallDigitL;
+        private System.Windows.Forms.PictureBox pictDot1000P;
+        private System.Windows.Forms.PictureBox pictDigit10000P;
+        private System.Windows.Forms.PictureBox pictGM;
+        private System.Windows.Forms.PictureBox pictOZ;
+        private System.Windows.Forms.PictureBox pictDigit1000P;
+        private System.Windows.Forms.PictureBox pictDigit10P;
+        private System.Windows.Forms.PictureBox pictSmallDigitU;
+        private System.Windows.Forms.PictureBox pictKG;
+        private System.Windows.Forms.PictureBox pictLock;
+        private System.Windows.Forms.PictureBox pictPlug;
+        private System.Windows.Forms.PictureBox pictLine;
+        private System.Windows.Forms.PictureBox pictBattery;
+        private System.Windows.Forms.PictureBox pictDigit1P;
+        private System.Windows.Forms.PictureBox pictDigit100P;
+        private System.Windows.Forms.PictureBox pictColon;
+        private System.Windows.Forms.PictureBox pictDot1P;
+        private System.Windows.Forms.PictureBox pictDot10P;
+        private System.Windows.Forms.PictureBox pictDot100P;
+        private System.Windows.Forms.PictureBox pictLB;
+        private System.Windows.Forms.PictureBox pictUSB;
+
+        public GARVIREL() {
+            // This call is required by the Windows Form Designer.
+            InitializeComponent();
+        }
+
+        private void btnONOFF_Click(object sender, System.EventArgs e) {
+
+            try {
+                byte[] ONOFFBUFFER = new byte[9];
+
+                ONOFFBUFFER[0] = byte.Parse("0");
+                ONOFFBUFFER[1] = byte.Parse("160");
+                ONOFFBUFFER[3] = byte.Parse("160");
+
+                if (isDeviceON && isConnected) {
+                    int temp;
+                    temp = scaleCommand | byte.Parse("1") | byte.Parse("128");
+                    scaleCommand = byte.Parse(temp.ToString());
+                    ONOFFBUFFER[2] = scaleCommand;
+
+                    Hold(false);
+                    timerHold.Enabled = false;
+                    tHold.Enabled = false;
+                    timerRead.Enabled = false;
+
+                    DrawAll(false);
+                    pictLock.Visible = false;
+                } else {
+                    int temp;
+
+                    temp = scaleCommand & byte.Parse("254") | byte.Parse("4");
+                    if (currentScale == 1) {
+                        temp = temp & byte.Parse("247") | byte.Parse("48");
+                    } else {
+                        temp = temp & byte.Parse("222") | byte.Parse("24");
+                    }
+                    temp = temp | byte.Parse("128");
+                    scaleCommand = byte.Parse(temp.ToString());
+                    ONOFFBUFFER[2] = scaleCommand;
+
+                    timerRead.Interval = 400;
+                    timerRead.Enabled = true;
                 }
-                if (rdoLBOZDec.Checked && timerRead.Enabled)
-                    pictDot1P.Visible = true;
-                else
-                    pictDot1P.Visible = false;
 
-                if (InFeatureReportBuffer[1] == 4 || InFeatureReportBuffer[1] == 132 || InFeatureReportBuffer[1] == 11 || InFeatureReportBuffer[1] == 139 ||
-                    InFeatureReportBuffer[1] == 5 || InFeatureReportBuffer[1] == 133 || InFeatureReportBuffer[1] == 12 || InFeatureReportBuffer[1] == 140)
-                {
-                    pictDot1P.Visible = false;
+                bool result = ExecuteCommand(ONOFFBUFFER);
+                if (result) {
+                    lblError.Text = "Success";
+                    if (isDeviceON && isConnected) {
+                        isDeviceON = false;
+                        pictDigit10000P.Visible = false;
+                        timerRead.Enabled = false;
+                    } else {
+                        if (currentScale == 1)   //Gram
+                        {
+                            ChangeUnit((byte)7);
+                            rdoKg.Checked = true;
+                        } else // pound-ounce
+                          {
+                            ChangeUnit((byte)3);
+                            rdoLBOZFract.Checked = true;
+                        }
+                        isDeviceON = true;
+                        timerRead.Enabled = true;
+                    }
+                }
+            } catch (Exception ex) {
+                lblError.Text = ex.Message;
+            }
+        }
+
+        private Boolean ExecuteCommand(byte[] OutBuffer) {
+            Boolean success = true;
+
+            try {
+
+                HID_GARVIREL_Application.Hid.OutFeatureReport myOutputReport = new HID_GARVIREL_Application.Hid.OutFeatureReport();
+                success = myOutputReport.Write(OutBuffer, _HIDHandle);
+
+            } catch (Exception ex) {
+                success = false;
+                throw ex;
+            }
+
+            return success;
+        }
+
+        /// <summary>
+        /// Finds if the HID is out there.
+        /// </summary>
+        private Boolean FindTheHid() {
+
+            bool result = false;
+            String[] _DevicePathName = new String[128];
+            System.Guid _HidGuid = new System.Guid();
+            Int32 iHidIndex = 0;
+            int VendorID = 0;
+            int ProductID = 0;
+            int ExecuteResult;
+
+            try {
+
+                HID_GARVIREL_Application.FileIOApiDeclarations.SECURITY_ATTRIBUTES lpSecurityAttributes;
+                lpSecurityAttributes = new HID_GARVIREL_Application.FileIOApiDeclarations.SECURITY_ATTRIBUTES();
+
+                // Make sure to use a valid GUID.
+                _HidGuid = System.Guid.Empty;
+                _MyDeviceDetected = false;
+
+                lpSecurityAttributes.lpSecurityDescriptor = 0;
+                lpSecurityAttributes.bInheritHandle = Convert.ToInt32(true);
+                lpSecurityAttributes.nLength = Marshal.SizeOf(lpSecurityAttributes);
+
+                // Get the device's VendorID and ProductID from hex strings.
+                VendorID = short.Parse("4D9", NumberStyles.HexNumber);
+                ProductID = short.Parse("8010", NumberStyles.HexNumber);
+
+                HID_GARVIREL_Application.HidApiDeclarations.HidD_GetHidGuid(ref _HidGuid);
+
+                string strGuid = _HidGuid.ToString();
+
+                // Fills an array with the device path names of all attached HIDs.
+                result = _MyDeviceManagement.FindDeviceFromGuid(_HidGuid, ref _DevicePathName);
+
+                // If there is at least one HID, attempt to read the Vendor ID and Product ID
+                // of each device until there is a match or all devices have been examined.
+
+                if (result) {
+                    iHidIndex = 0;
+
+                    do {
+                        //
+                        // ***
+                        // API function: CreateFile
+                        //
+                        // Purpose: Retrieves a handle to the device.
+                        //
+                        // Accepts:
+                        // A device path name returned by SetupDiGetDeviceInterfaceDetail
+                        // The type of access requested (read/write).
+                        // FILE_SHARE attributes to allow other processes to access the device while this handle is open.
+                        // A Security structure or IntPtr.Zero. 
+                        // A creation disposition value. Use OPEN_EXISTING for devices.
+                        // Flags and attributes for files. Not used for devices.
+                        // Handle to a template file. Not used. 
+                        //
+                        // Returns: a handle without read or write access. 
+                        // This enables obtaining information about all HIDs, even system
+                        // keyboards and mice. 
+                        // Separate handles are used for reading and writing.
+                        // ***
+
+                        // ***
+                        //  API call:CreateFile
+                        //
+                        // Open the handle to the device 
+                        // ***
+                        _HIDHandle = HID_GARVIREL_Application.FileIOApiDeclarations.CreateFile(_DevicePathName[iHidIndex], 0, HID_GARVIREL_Application.FileIOApiDeclarations.FILE_SHARE_READ | HID_GARVIREL_Application.FileIOApiDeclarations.FILE_SHARE_WRITE, ref lpSecurityAttributes, HID_GARVIREL_Application.FileIOApiDeclarations.OPEN_EXISTING, 0, 0);
+
+                        if ((_HIDHandle != HID_GARVIREL_Application.FileIOApiDeclarations.INVALID_HANDLE_VALUE)) {
+                            // The returned handle is valid, 
+                            // so find out if this is the device we're looking for.
+
+                            //
+                            // ***
+                            // API function: HidD_GetAttributes
+                            //
+                            // Purpose: Retrieves a HIDD_ATTRIBUTES structure containing the Vendor ID, 
+                            // Product ID, and Product Version Number for a device.
+                            //
+                            // Accepts: 
+                            // A handle returned by CreateFile.
+                            // A pointer to receive a HIDD_ATTRIBUTES structure.
+                            //
+                            // Returns: 
+                            // True on success, False on failure.
+                            // ***
+
+                            // Set the Size property of the Attributes structure.
+                            _MyHID.DeviceAttributes.Size = Marshal.SizeOf(_MyHID.DeviceAttributes);
+
+                            // Get the Attributes structure for the device.
+                            ExecuteResult = HID_GARVIREL_Application.HidApiDeclarations.HidD_GetAttributes(_HIDHandle, ref _MyHID.DeviceAttributes);
+
+                            if ((ExecuteResult != 0)) {
+                                // Find out if the device matches the one we're looking for.
+                                if ((_MyHID.DeviceAttributes.VendorID == VendorID) & (_MyHID.DeviceAttributes.ProductID == ProductID)) {
+                                    _MyDeviceDetected = true;
+                                    // Save the DevicePathName for OnDeviceChange().
+                                    _MyDevicePathName = _DevicePathName[iHidIndex];
+                                } else {
+                                    _MyDeviceDetected = false;
+                                    // Close the handle and try another device.
+                                    ExecuteResult = HID_GARVIREL_Application.FileIOApiDeclarations.CloseHandle(_HIDHandle);
+                                }
+                            } else {
+                                _MyDeviceDetected = false;
+                                // Close the handle and try another device.
+                                ExecuteResult = HID_GARVIREL_Application.FileIOApiDeclarations.CloseHandle(_HIDHandle);
+                            }
+
+                        }
+                        // Increment the index to look at the next element of the array.
+                        iHidIndex++;
+                    }
+                    // Do until the device is found or all elements have been examined.
+                    while (!((_MyDeviceDetected | iHidIndex == _DevicePathName.Length)));
+                }
+
+                if (_MyDeviceDetected) {
+                    if (currentScale == 0) {
+                        currentStatus = true;
+                    }
+                    // Register for device removal notification.
+                    result = _MyDeviceManagement.RegisterForDeviceNotifications(_MyDevicePathName, Handle, _HidGuid, ref _DeviceNotificationHandle);
+
+                    // Get details of the device's capabilities.
+                    _MyHID.Capabilities = _MyHID.GetDeviceCapabilities(_HIDHandle);
+
+                    if (result) {
+                        // Gets the device's Usage and UsagePage from the Capabilities structure.
+                        HIDUsage = _MyHID.GetHIDUsage(_MyHID.Capabilities);
+
+                        int BufferSize = 0;
+                        // Get the Input Report buffer size.
+                        _MyHID.GetNumberOfInputBuffers(_HIDHandle, ref BufferSize);
+
+                        //
+                        // ***
+                        // API function
+                        //
+                        // Overlapped structures must be used with ReadFile and WriteFile to prevent these calls from blocking.
+                        // When used with CreateFile, the file must be opened with 
+                        // the overlapped flag set.
+                        // And read write should be shared
+                        // ***
+                        // 
+                        // Get a handle for reading Input Reports.
+                        _ReadHandle = HID_GARVIREL_Application.FileIOApiDeclarations.CreateFile(_MyDevicePathName, HID_GARVIREL_Application.FileIOApiDeclarations.GENERIC_READ, HID_GARVIREL_Application.FileIOApiDeclarations.FILE_SHARE_READ | HID_GARVIREL_Application.FileIOApiDeclarations.FILE_SHARE_WRITE, ref lpSecurityAttributes, HID_GARVIREL_Application.FileIOApiDeclarations.OPEN_EXISTING, HID_GARVIREL_Application.FileIOApiDeclarations.FILE_FLAG_OVERLAPPED, 0);
+
+                        if ((_ReadHandle != HID_GARVIREL_Application.FileIOApiDeclarations.INVALID_HANDLE_VALUE)) {
+
+                            //
+                            // ***
+                            //  API function: 'CreateFile
+                            //
+                            //  Purpose: Retrieves a handle to the device.
+                            //
+                            //  Accepts:
+                            //  A device path name returned by SetupDiGetDeviceInterfaceDetail
+                            //  The type of access requested (read/write).
+                            //  FILE_SHARE attributes to allow other processes to access the device while this handle is open.
+                            //  A Security structure or IntPtr.Zero. 
+                            //  A creation disposition value. Use OPEN_EXISTING for devices.
+                            //  Flags and attributes for files. Not used for devices.
+                            //  Handle to a template file. Not used. 
+                            //
+                            //  Returns: a handle
+                            // ***
+
+                            // Get a handle for writing Output Reports.
+                            _WriteHandle = HID_GARVIREL_Application.FileIOApiDeclarations.CreateFile(_MyDevicePathName, HID_GARVIREL_Application.FileIOApiDeclarations.GENERIC_WRITE, HID_GARVIREL_Application.FileIOApiDeclarations.FILE_SHARE_READ | HID_GARVIREL_Application.FileIOApiDeclarations.FILE_SHARE_WRITE, ref lpSecurityAttributes, HID_GARVIREL_Application.FileIOApiDeclarations.OPEN_EXISTING, 0, 0);
+                        }
+
+                        //
+                        // ***
+                        //  API call: FlushQueue
+                        //
+                        //  Purpose: Clear the buffer of any initial reports.
+                        // ***
+
+                        _MyHID.FlushQueue(_ReadHandle);
+                    }
+                }
+            } catch {
+                _MyDeviceDetected = false;
+            }
+
+            return _MyDeviceDetected;
+        }
+
+        private void GARVIREL_Load(object sender, EventArgs e) {
+            isDeviceON = false;
+            scaleCommand = byte.Parse("255");
+
+            UnitNumber = 3;
+            currentUnit = 4;
+            currentScale = 0;
+
+            List<String> SequenceList = new List<String>();
+            ConfigHelper configFilter;
+
+            Form frm = this.FindForm();
+
+            if (strIsUSPS == "0") {
+                frm.Text = "MiriRex - ";
+                frm.BackColor = System.Drawing.Color.DarkGray;
+                msOptions.BackColor = System.Drawing.Color.DarkGray;
+                tsmOptions.ForeColor = System.Drawing.Color.Black;
+                configFilter = (ConfigHelper)ConfigurationManager.GetSection("NONUSPS");
+                statusStrip1.BackColor = System.Drawing.Color.DarkGray;
+            } else {
+                frm.Text = "Postal Scale - ";
+                configFilter = (ConfigHelper)ConfigurationManager.GetSection("USPS");
+                frm.BackColor = System.Drawing.Color.FromArgb((int)(((byte)(255))), (int)(((byte)(1))), (int)(((byte)(62))), (int)(((byte)(145))));
+                msOptions.BackColor = System.Drawing.Color.FromArgb((int)(((byte)(255))), (int)(((byte)(1))), (int)(((byte)(62))), (int)(((byte)(145))));
+                statusStrip1.BackColor = System.Drawing.Color.FromArgb((int)(((byte)(255))), (int)(((byte)(1))), (int)(((byte)(62))), (int)(((byte)(145))));
+                tsmOptions.ForeColor = System.Drawing.Color.White;
+                frm.ForeColor = System.Drawing.Color.White;
+                btnHold.ForeColor = System.Drawing.Color.Black;
+                btnONOFF.ForeColor = System.Drawing.Color.Black;
+                btnTare.ForeColor = System.Drawing.Color.Black;
+                statusStrip1.BackColor = System.Drawing.Color.FromArgb((int)(((byte)(255))), (int)(((byte)(1))), (int)(((byte)(62))), (int)(((byte)(145))));
+            }
+
+            if (configFilter != null) {
+                foreach (FilterHashElement item in configFilter.HashKeys) {
+                    SequenceList.Add(item.Key);
                 }
             }
-            if (currentScale == 1)
-            {
-                switch (sIcon)
-                {
-                    case ":":
-                        pictColon.Visible = IsVisible;
-                        break;
-                    case ":2":
-                        pictDot10P.Visible = IsVisible;
-                        break;
-                    case ".0":
-                        pictDot100P.Visible = IsVisible;
-                        break;
-                    case ".":
-                        pictDot1000P.Visible = IsVisible;
-                        break;
-                    case ".2":
-                        pictDot1P.Visible = IsVisible;
-                        break;
-                    case "KG0":
-                        pictKG.Visible = IsVisible;
-                        break;
-                    case "LB":
-                        pictLB.Visible = IsVisible;
-                        break;
-                    case "OZ":
-                        pictOZ.Visible = IsVisible;
-                        break;
-                    case "HOLD":
-                        pictLock.Visible = IsVisible;
-                        break;
-                    case "AC":
-                        pictPlug.Visible = IsVisible;
-                        break;
-                    case "BAT":
-                        pictBattery.Visible = IsVisible;
-                        break;
-                    case "USB":
-                        pictUSB.Visible = IsVisible;
-                        break;
+
+            comboBoxModel.DataSource = SequenceList;
+
+            string strValue;
+            try {
+                strValue = ConfigurationManager.AppSettings["LastSelectedModelIndex"];
+                comboBoxModel.SelectedIndex = int.Parse(strValue);
+            } catch {
+                comboBoxModel.SelectedIndex = 0;
+            }
+
+            ToolTip ToolTip_GARVIREL;
+            ToolTip_GARVIREL = new System.Windows.Forms.ToolTip(components);
+            ToolTip_GARVIREL.SetToolTip(this.btnTare, "Tare");
+            ToolTip_GARVIREL.SetToolTip(this.btnHold, "Hold");
+            ToolTip_GARVIREL.SetToolTip(this.btnONOFF, "ON/OFF");
+            ToolTip_GARVIREL.SetToolTip(this.rdoOZ, "Ounce");
+            ToolTip_GARVIREL.SetToolTip(this.rdoGm, "Gram");
+            ToolTip_GARVIREL.SetToolTip(this.rdoKg, "Kilogram");
+            ToolTip_GARVIREL.SetToolTip(this.rdoLB, "Pound only");
+            ToolTip_GARVIREL.SetToolTip(this.rdoLBOZ, "Pound:Ounce only");
+            ToolTip_GARVIREL.SetToolTip(this.rdoLBOZDec, "Pound:Ounce with decimal precision");
+            ToolTip_GARVIREL.SetToolTip(this.rdoLBOZFract, "Pound:Ounce with fractional precision");
+
+            tHold.Interval = 1000;
+            tHold.Tick += new EventHandler(timerHold_Tick);
+            tTare.Interval = 1000;
+            tTare.Tick += new EventHandler(timerTare_Tick);
+
+            ReadWeight();
+
+            if (currentScale == 0) {
+                ChangeUnit((byte)3);
+            } else {
+                ChangeUnit((byte)7);
+            }
+            timerRead.Enabled = true;
+
+            GetSystem();
+
+            LoadImages();
+
+            if (ConfigurationManager.AppSettings["IsAlwaysOnTop"] == "1") {
+                tsmiAlwaysOnTop.Checked = true;
+                frm.TopMost = tsmiAlwaysOnTop.Checked;
+            }
+
+            if (ConfigurationManager.AppSettings["IsRoundToInt"] == "1") {
+                tsmiRoundToInteger.Checked = true;
+            }
+
+            if (ConfigurationManager.AppSettings["IsSendToClip"] == "1") {
+                tsmiSendWToClipboard.Checked = true;
+            } else {
+                if (ConfigurationManager.AppSettings["IsSendToUSPS"] == "1") {
+                    tsmiSendWToUSPS.Checked = true;
+                }
+
+                if (ConfigurationManager.AppSettings["IsSendToUPS"] == "1") {
+                    tsmiSendWToUPS.Checked = true;
+                }
+
+                if (ConfigurationManager.AppSettings["IsSendToFedex"] == "1") {
+                    tsmiSendWToFedex.Checked = true;
                 }
             }
         }
 
-        private void DrawAll(bool IsDraw)
-        {
-            if (IsDraw)
-            {
-                int backupUnit = currentUnit;
-                currentUnit = 4;
-                DrawDigits(888888);
-                currentUnit = backupUnit;
+        private void GetSystem() {
+            var os = Environment.OSVersion;
+            String ver = "";
+            switch (os.Platform) {
+                case PlatformID.Win32Windows:
+                    int MinVer = os.Version.Minor;
+                    switch (MinVer) {
+                        case 0:
+                            ver = "Windows 95";
+                            break;
+                        case 10:
+                            ver = "Windows 98";
+                            break;
+                        case 90:
+                            ver = "Windows ME";
+                            break;
+                    }
+                    break;
+                case PlatformID.Win32NT:
+
+                    switch (os.Version.Major) {
+                        case 3:
+                            ver = "Windws NT 3.51";
+                            break;
+                        case 4:
+                            ver = "Windows NT 4";
+                            break;
+                        case 5:
+                            if (os.Version.Minor == 0)
+                                ver = "Windows 2000";
+                            if (os.Version.Minor == 1)
+                                ver = "Windows XP";
+                            if (os.Version.Minor == 2)
+                                ver = "Windows Server 2003";
+                            break;
+                        case 6:
+                            ver = "Windows Vista";
+                            if (os.Version.Minor == 0)
+                                ver = "Windows Vista";
+                            if (os.Version.Minor == 1)
+                                ver = "Windows 7";
+                            if (os.Version.Minor == 2)
+                                ver = "Windows 8";
+                            if (os.Version.Minor == 3)
+                                ver = "Windows 8.1";
+                            break;
+                        case 10:
+                            ver = "Windows 10";
+                            break;
+                    }
+                    break;
             }
-            else
-            {
-                ClearDigit();
-            }
-            DrawIcon(":", IsDraw);
-            DrawIcon(".", IsDraw);
-            DrawIcon(".0", IsDraw);
-            DrawIcon("KG0", IsDraw);
-            DrawIcon(":2", IsDraw);
-            DrawIcon(".2", IsDraw);
-            DrawIcon("GM", IsDraw);
-            DrawIcon("LB", IsDraw);
-            DrawIcon("OZ", IsDraw);
-            DrawIcon("HOLD", IsDraw);
-            DrawIcon("AC", IsDraw);
-            DrawIcon("BAT", IsDraw);
-            DrawIcon("USB", IsDraw);
+            tssDevicePlatform.Text = ver;
         }
 
-        private void DrawAll330N(bool IsDraw)
-        {
-            if (IsDraw)
-            {
-                int backupUnit = currentUnit;
-                currentUnit = 4;
-                DrawDigits(88888);
-                currentUnit = backupUnit;
-            }
-            else
-            {
-                ClearDigit();
-            }
-            DrawIcon(":", IsDraw);
-            DrawIcon(".", IsDraw);
-            DrawIcon(".0", IsDraw);
-            DrawIcon("KG0", IsDraw);
-            DrawIcon(":2", IsDraw);
-            DrawIcon(".2", IsDraw);
-            DrawIcon("LB", IsDraw);
-            DrawIcon("OZ", IsDraw);
-            DrawIcon("HOLD", IsDraw);
-            DrawIcon("AC", IsDraw);
-            DrawIcon("BAT", IsDraw);
-            DrawIcon("USB", IsDraw);
-            pictDot100P.Visible = false;
-            pictDot1P.Visible = false;
-        }
+        private void btnHold_Click(object sender, System.EventArgs e) {
+            if (currentStatus) {
+                tHold.Enabled = !tHold.Enabled;
+                Hold(tHold.Enabled);
 
-        private void ClearAllExceptDigit()
-        {
-            pictSmallDigitL.Visible = false;
-            pictSmallDigitU.Visible = false;
-            pictLine.Visible = false;
-            DrawIcon(".2", false);
-            DrawIcon(":", false);
-            DrawIcon(".", false);
-            DrawIcon(".0", false);
-            DrawIcon("KG0", false);
-            DrawIcon(":2", false);
-            DrawIcon("GM", false);
-            DrawIcon("LB", false);
-            DrawIcon("OZ", false);
-            DrawIcon("HOLD", false);
-            DrawIcon("BAT", false);
-        }
-
-        private void ClearDigit()
-        {
-            pictDigit10000P.Visible = false;
-            pictDigit1000P.Visible = false;
-            pictDigit100P.Visible = false;
-            pictDigit10P.Visible = false;
-            pictDigit1P.Visible = false;
-            pictSmallDigitL.Visible = false;
-            pictSmallDigitU.Visible = false;
-            pictLine.Visible = false;
-            DrawIcon(".2", false);
-        }
-
-        private void DrawOverload(bool IsOverLoad)
-        {
-            ClearAllExceptDigit();
-            pictDigit1000P.Visible = true;
-            pictDigit100P.Visible = true;
-            pictDigit10P.Visible = true;
-            pictDigit1P.Visible = true;
-            pictDigit100P.Image = imageListDigits.Images[10];
-            pictDigit10P.Image = imageListDigits.Images[10];
-            if (IsOverLoad)
-            {
-                pictDigit1000P.Image = imageListDigits.Images[11];
-                pictDigit1P.Image = imageListDigits.Images[10];
-            }
-            else
-            {
-                pictDigit1000P.Image = imageListDigits.Images[10];
-                pictDigit1P.Image = imageListDigits.Images[11];
             }
         }
 
-        private void ChangeWebData(float iBasicWeight)
-        {
-            float FloatLBOZ = 0;
+        public void Hold(bool isHold) {
+            try {
+                byte[] HoldBUFFER = new byte[9];
+                int temp;
 
-            FloatLBOZ = (float)(iBasicWeight / 1000f * 2.2045);
+                if (isHold) {
+                    HoldFlashTimes = 0;
+                    pictLock.Visible = true;
+                    temp = scaleCommand & byte.Parse("251");
+                } else {
+                    pictLock.Visible = false;
+                    temp = scaleCommand | byte.Parse("4");
+                }
 
-            int LB = (int)FloatLBOZ;
-            sWebDataLBRounded = LB.ToString();
+                HoldBUFFER[0] = byte.Parse("0");
+                HoldBUFFER[1] = byte.Parse("160");
+                HoldBUFFER[3] = byte.Parse("160");
 
-            float OZ = (FloatLBOZ - LB) * 16;
-            sWebDataOZRounded = OZ.ToString();
-            if (sWebDataOZRounded.IndexOf(".") > 0)
-            {
-                sWebDataOZRounded = sWebDataOZRounded + "0000";
-                sWebDataOZRounded = sWebDataOZRounded.Substring(0, sWebDataOZRounded.IndexOf(".") + 4);
-            }
-            if (OZ == (int)OZ)
-            {
-                sWebDataOZRounded = OZ.ToString();
-            }
-            else
-            {
-                sWebDataOZRounded = ((int)OZ + 1).ToString();
-            }
-            if (sWebDataOZRounded == "16")
-            {
-                sWebDataOZRounded = "0";
-                sWebDataLBRounded = ((int)LB + 1).ToString();
-            }
+                temp = temp | byte.Parse("128");
 
-            sWebDataLBOnly = tssRoundToInt.Text;
+                scaleCommand = byte.Parse(temp.ToString());
+                HoldBUFFER[2] = scaleCommand;
+
+                ExecuteCommand(HoldBUFFER);
+
+            } catch (Exception ex) {
+                lblError.Text = ex.Message;
+            }
         }
 
-        private void AutoFill(int iPage)
-        {
-            try
-            {
-                switch(iPage)
-                {
-                    case 1:
-                        //FedEx   www.fedex.com 
-                        if (wbrElmFedex != null)
-                        {
-                            wbrElmFedex.setAttribute("value", sWebDataLBOnly, 0);
-                        }
-                        if (wbrElmFedexStandalone != null)
-                        {
-                            wbrElmFedexStandalone.setAttribute("value", sWebDataLBOnly, 0);
-                        }
-                        if (wbrElmFedexHome != null)
-                        {
-                            wbrElmFedexHome.setAttribute("value", sWebDataLBOnly, 0);
-                        }
-                        if (wbrElmFedexNonSecureForm0 != null)
-                        {
-                            wbrElmFedexNonSecureForm0.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmFedexNonSecureForm1.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmFedexNonSecureForm2.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmFedexNonSecureForm3.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmFedexNonSecureForm4.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmFedexNonSecureForm5.setAttribute("value", sWebDataLBOnly, 0);
-                        }
-                        if (wbrElmFedexTruckLoadEntry0 != null)
-                        {
-                            wbrElmFedexTruckLoadEntry0.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmFedexTruckLoadEntry1.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmFedexTruckLoadEntry2.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmFedexTruckLoadEntry3.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmFedexTruckLoadEntry4.setAttribute("value", sWebDataLBOnly, 0);
-                        }
-                        break;
-                    case 2:
-                        //USPS   www.usps.com 
-                        AutoFillUSPSExt();
-                        if (wbrElmUSPSPound != null && wbrElmUSPSOunces != null)
-                        {
-                            wbrElmUSPSPound.setAttribute("value", sWebDataLBRounded, 0);
-                            wbrElmUSPSOunces.setAttribute("value", sWebDataOZRounded, 0);
-                        }
-                        break;
-                    case 3:
-                        //UPS   www.ups.com
-                        if (wbrElmUPS1 != null)
-                        {
-                            wbrElmUPS1.setAttribute("value", sWebDataLBOnly, 0);
-                        }
-                        if (wbrElmUPS2 != null)
-                        {
-                            wbrElmUPS2.setAttribute("value", sWebDataLBOnly, 0);
-                        }
-                        if (wbrElmUPS3 != null)
-                        {
-                            wbrElmUPS3.setAttribute("value", sWebDataLBOnly, 0);
-                        }
-                        if (wbrElmUPSfreightServiceWeight != null)
-                        {
-                            wbrElmUPSfreightServiceWeight.setAttribute("value", sWebDataLBOnly, 0);
-                        }
-                        if (wbrElmUPSGroundFreight1 != null)
-                        {
-                            wbrElmUPSGroundFreight1.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmUPSGroundFreight2.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmUPSGroundFreight3.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmUPSGroundFreight4.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmUPSGroundFreight5.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmUPSGroundFreight6.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmUPSGroundFreight7.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmUPSGroundFreight8.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmUPSGroundFreight9.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmUPSGroundFreight10.setAttribute("value", sWebDataLBOnly, 0);
-                        }
-                        if (wbrElmUPSAirFreight1 != null)
-                        {
-                            wbrElmUPSAirFreight1.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmUPSAirFreight2.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmUPSAirFreight3.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmUPSAirFreight4.setAttribute("value", sWebDataLBOnly, 0);
-                            wbrElmUPSAirFreight5.setAttribute("value", sWebDataLBOnly, 0);
-                        }
-                        if (wbrElmUPSTruckload != null)
-                        {
-                            wbrElmUPSTruckload.setAttribute("value", sWebDataLBOnly, 0);
-                        }
-                        if (wbrElmUPSOcean != null)
-                        {
-                            wbrElmUPSOcean.setAttribute("value", sWebDataLBOnly, 0);
-                        }
-                        break;
+        void ChangeUnit(short index) {
+            timerRead.Enabled = false;
+            UnitNumber = index;
+            dotunit = index;
+            if (index <= 3) {
+                currentUnit = index + 1;
+            } else {
+                if (index == 4) {
+                    currentUnit = 4;
+                }
+
+                if (index == 5) {
+                    currentUnit = 1;
                 }
             }
-            catch
-            {
-                switch (iPage)
-                {
-                    case 1:
-                        wbrElmFedex = null;
-                        wbrElmFedexNonSecureForm0 = null;
-                        wbrElmFedexTruckLoadEntry0 = null;
-                        wbrElmFedexHome = null;
-                        wbrElmFedexStandalone = null;
-                        break;
-                    case 2:
-                        wbrElmUSPSPound = null;
-                        wbrElmUSPSOunces = null;
-                        break;
-                    case 3:
-                        wbrElmUPS1 = null;
-                        wbrElmUPS2 = null;
-                        wbrElmUPS3 = null;
-                        wbrElmUPSfreightServiceWeight = null;
-                        wbrElmUPSGroundFreight1 = null;
-                        wbrElmUPSAirFreight1 = null;
-                        wbrElmUPSTruckload = null;
-                        wbrElmUPSOcean = null;
-                        break;
-                }
-            }
-        }
 
-        private void AutoFillUSPSExt()
-        {
-            int Mark = 0;
-            try
-            {
-                if (FindUSPSExt[5] || FindUSPSExt[4])
-                {
-                    Mark = 1;
-                    if (FindUSPSExt[5])
-                    {
-                        InternetUSPSTag1.setAttribute("value", sWebDataLBRounded, 0);
-                        InternetUSPSTag5.setAttribute("value", sWebDataOZRounded, 0);
-                    }
-                    if (FindUSPSExt[4])
-                    {
-                        InternetUSPSTag0.setAttribute("value", sWebDataLBRounded, 0);
-                        InternetUSPSTag4.setAttribute("value", sWebDataOZRounded, 0);
-                    }
-                    if (FindUSPSExt[7])
-                    {
-                        InternetUSPSTag6.setAttribute("value", sWebDataLBRounded, 0);
-                        InternetUSPSTag7.setAttribute("value", sWebDataOZRounded, 0);
-                    }
-                }
-                else if (InternetUSPSRadTag0 != null || InternetUSPSRadTag1 != null || InternetUSPSRadTag2 != null || InternetUSPSRadTag3 != null)
-                {
-                    Mark = 1;
-                    if (InternetUSPSRadTag3 != null)
-                    {
-                        AutoFillUSPSRad(InternetUSPSRadTag3, InternetUSPSTag3);
-                    }
-                    if (InternetUSPSRadTag2 != null)
-                    {
-                        AutoFillUSPSRad(InternetUSPSRadTag2, InternetUSPSTag2);
-                    }
-                    if (InternetUSPSRadTag1 != null)
-                    {
-                        AutoFillUSPSRad(InternetUSPSRadTag1, InternetUSPSTag1);
-                    }
-                    if (InternetUSPSRadTag0 != null)
-                    {
-                        AutoFillUSPSRad(InternetUSPSRadTag0, InternetUSPSTag0);
-                    }
-                    if (InternetUSPSRadTag4 != null)
-                    {
-                        AutoFillUSPSRad(InternetUSPSRadTag4, InternetUSPSTag8);
-                    }
-                }
-                else
-                {
-                    float OnlyOZRounded = float.Parse(sWebDataLBRounded) * 16 + float.Parse(sWebDataOZRounded);
-                    if (FindUSPSExt[2])
-                    {
-                        InternetUSPSTag2.setAttribute("value", OnlyOZRounded.ToString(), 0);
-                        Mark = 1;
-                    }
-                    if (FindUSPSExt[1])
-                    {
-                        InternetUSPSTag1.setAttribute("value", OnlyOZRounded.ToString(), 0);
-                        Mark = 1;
-                    }
-                    if (FindUSPSExt[0])
-                    {
-                        InternetUSPSTag0.setAttribute("value", OnlyOZRounded.ToString(), 0);
-                        Mark = 1;
-                    }
-                }
+            a = currentUnit;
+            if (index == 4 && a == 4) {
+                a = 3;
             }
-            catch
-            {
-                Mark = 0;
-            }
-            if (Mark == 0)
-            {
-                for (int i = 0; i < FindUSPSExt.Length; i++)
-                {
-                    FindUSPSExt[i] = false;
-                }
-                InternetUSPSRadTag0 = null;
-                InternetUSPSRadTag1 = null;
-                InternetUSPSRadTag2 = null;
-                InternetUSPSRadTag3 = null;
-                InternetUSPSRadTag4 = null;
-            }
-        }
 
-        private void AutoFillUSPSRad(IHTMLElement InternetUSPSRadTag, IHTMLElement InternetUSPSTag)
-        {
-            try
-            {
-                float OnlyOZRounded = float.Parse(sWebDataLBRounded) * 16 + float.Parse(sWebDataOZRounded);
-                float LBOZRounded = float.Parse(sWebDataLBRounded) + float.Parse(sWebDataOZRounded) / 16;
-
-                if (InternetUSPSRadTag != null)
-                {
-                    if (InternetUSPSRadTag.getAttribute("value", 0).ToString() == "ctl02")
-                    {
-                        if (InternetUSPSRadTag.getAttribute("checked", 0).ToString() == "True")
-                        {
-                            InternetUSPSTag.setAttribute("value", LBOZRounded.ToString(), 0);
-                        }
-                        else
-                        {
-                            InternetUSPSTag.setAttribute("value", OnlyOZRounded.ToString(), 0);
-                        }
-                    }
-                    else
-                    {
-                        if (InternetUSPSRadTag.getAttribute("checked", 0).ToString() == "True")
-                        {
-                            InternetUSPSTag.setAttribute("value", OnlyOZRounded.ToString(), 0);
-                        }
-                        else
-                        {
-                            InternetUSPSTag.setAttribute("value", LBOZRounded.ToString(), 0);
-                        }
-                    }
-                }
-            }
-            catch
-            {
-                throw;
-            }
+            ChangeUnitBasic(a);
+            Thread.Sleep(200);
+            timerRead.Enabled = true;
         }
     }
 }
