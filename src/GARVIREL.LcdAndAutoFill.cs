@@ -245,7 +245,7 @@ namespace GARVIREL
             if (sWebDataOZRounded == "16")
             {
                 sWebDataOZRounded = "0";
-                sWebDataLBRounded = ((int)LB + 1).ToString();
+                sWebDataLBRounded = (LB + 1).ToString();
             }
 
             sWebDataLBOnly = tssRoundToInt.Text;

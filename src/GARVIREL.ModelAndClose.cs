@@ -232,11 +232,11 @@ namespace GARVIREL
             if (isConnected)
             {
                 byte[] bComData = new byte[9];
-                bComData[0] = byte.Parse("0");
-                bComData[1] = byte.Parse("160"); // Port/Channel 5 T2 1010 0000
-                bComData[3] = byte.Parse("160"); // Zero Out T1 1010 0000
-                scaleCommand = (byte)(scaleCommand | byte.Parse("1")
-                    | byte.Parse("128")); //bits 0 and bit 7 are ON. one for OFF Scale and 128 turning ON and OFF the display
+                bComData[0] = 0;
+                bComData[1] = 160; // Port/Channel 5 T2 1010 0000
+                bComData[3] = 160; // Zero Out T1 1010 0000
+                scaleCommand = (byte)(scaleCommand | 1
+                    | 128); //bits 0 and bit 7 are ON. one for OFF Scale and 128 turning ON and OFF the display
                 bComData[2] = scaleCommand;
                 Hold(false);
                 timerHold.Enabled = tHold.Enabled = timerRead.Enabled = false;

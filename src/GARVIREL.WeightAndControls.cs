@@ -97,7 +97,7 @@ namespace GARVIREL
                     gram = (int)((nValue - wlb * 453.6) / 28.35);
                     pflag = (int)((nValue - wlb * 453.6 - gram * 28.35) / 3.54375 + 0.5);
                     gram = (int)((nValue - wlb * 453.6) / 2.835 + 0.5);
-                    pflag = (int)(gram % 10);
+                    pflag = gram % 10;
                     gram = gram / 10;
                     if (rdoLBOZFract.Checked)
                     {
@@ -345,9 +345,8 @@ namespace GARVIREL
             if (tsmiSendWToClipboard.Checked)
                 Clipboard.SetText(tssRoundToInt.Text);
             
-            scaleCommand = (byte)(scaleCommand | byte.Parse("128"));
-            scaleCommand = (byte)(scaleCommand & byte.Parse("254"));
-            scaleCommand = byte.Parse(scaleCommand.ToString());
+            scaleCommand = (byte)(scaleCommand | 128);
+            scaleCommand = (byte)(scaleCommand & 254);
         }
 
         /// <summary>
@@ -361,27 +360,27 @@ namespace GARVIREL
                 byte[] OutFeatureReportBuffer = new byte[9];
                 int UnitsReceiveCalibrationWeight = 0;
 
-                OutFeatureReportBuffer[0] = byte.Parse("0");
-                OutFeatureReportBuffer[1] = byte.Parse("160");
+                OutFeatureReportBuffer[0] = 0;
+                OutFeatureReportBuffer[1] = 160;
                 switch (unit)
                 {
-                    case 1: UnitsReceiveCalibrationWeight = scaleCommand | byte.Parse("56"); break;
-                    case 2: UnitsReceiveCalibrationWeight = (scaleCommand & byte.Parse("247")) | byte.Parse("48"); break;
-                    case 3: UnitsReceiveCalibrationWeight = (scaleCommand & byte.Parse("239")) | byte.Parse("40"); break;
-                    case 4: UnitsReceiveCalibrationWeight = (scaleCommand & byte.Parse("223")) | byte.Parse("24"); break;
+                    case 1: UnitsReceiveCalibrationWeight = scaleCommand | 56; break;
+                    case 2: UnitsReceiveCalibrationWeight = (scaleCommand & 247) | 48; break;
+                    case 3: UnitsReceiveCalibrationWeight = (scaleCommand & 239) | 40; break;
+                    case 4: UnitsReceiveCalibrationWeight = (scaleCommand & 223) | 24; break;
                 }
-                UnitsReceiveCalibrationWeight = UnitsReceiveCalibrationWeight & byte.Parse("126");
-                scaleCommand = byte.Parse(UnitsReceiveCalibrationWeight.ToString());
-                OutFeatureReportBuffer[2] = byte.Parse(scaleCommand.ToString());
-                OutFeatureReportBuffer[3] = byte.Parse("160");
+                UnitsReceiveCalibrationWeight = UnitsReceiveCalibrationWeight & 126;
+                scaleCommand = (byte)UnitsReceiveCalibrationWeight;
+                OutFeatureReportBuffer[2] = scaleCommand;
+                OutFeatureReportBuffer[3] = 160;
                 if (ExecuteCommand(OutFeatureReportBuffer))
                 {
                     lblError.Text = "Success";
                 }
-                UnitsReceiveCalibrationWeight = UnitsReceiveCalibrationWeight | byte.Parse("128");
-                scaleCommand = byte.Parse(UnitsReceiveCalibrationWeight.ToString());
-                OutFeatureReportBuffer[2] = byte.Parse(scaleCommand.ToString());
-                OutFeatureReportBuffer[3] = byte.Parse("160");
+                UnitsReceiveCalibrationWeight = UnitsReceiveCalibrationWeight | 128;
+                scaleCommand = (byte)UnitsReceiveCalibrationWeight;
+                OutFeatureReportBuffer[2] = scaleCommand;
+                OutFeatureReportBuffer[3] = 160;
                 if (ExecuteCommand(OutFeatureReportBuffer))
                 {
                     lblError.Text = "Success";
@@ -405,19 +404,19 @@ namespace GARVIREL
             try
             {
                 byte[] OutFeatureReportBuffer = new byte[9];
-                OutFeatureReportBuffer[0] = byte.Parse("0");
-                OutFeatureReportBuffer[1] = byte.Parse("160");
+                OutFeatureReportBuffer[0] = 0;
+                OutFeatureReportBuffer[1] = 160;
 
-                OutFeatureReportBuffer[3] = byte.Parse("0");
+                OutFeatureReportBuffer[3] = 0;
                 TareFlashTimes = 0;
                 tTare.Enabled = true;
-                int num = (scaleCommand & byte.Parse("253")) | byte.Parse("128");
+                int num = (scaleCommand & 253) | 128;
                 scaleCommand = (byte)num;
                 OutFeatureReportBuffer[2] = scaleCommand;
                 ExecuteCommand(OutFeatureReportBuffer);
                 System.Threading.Thread.Sleep(320);
                 timerTare.Enabled = false;
-                num = scaleCommand | byte.Parse("2");
+                num = scaleCommand | 2;
                 scaleCommand = (byte)num;
                 OutFeatureReportBuffer[2] = scaleCommand;
                 ExecuteCommand(OutFeatureReportBuffer);
@@ -663,8 +662,8 @@ namespace GARVIREL
                 timerHold.Enabled = false;
                 tHold.Enabled = false;
                 ModeHold = false;
-                holdCommand = scaleCommand | byte.Parse("4");
-                scaleCommand = (byte)(holdCommand);
+                holdCommand = scaleCommand | 4;
+                scaleCommand = (byte)holdCommand;
             }
         }
 
@@ -816,7 +815,7 @@ namespace GARVIREL
                 }
                 else
                 {
-                    nDigit = (int)(nValue / 100000);
+                    nDigit = nValue / 100000;
                     if (nDigit > 0 || UnitNumber == 5)
                     {
                         pictDigit1000P.Visible = true;
@@ -831,7 +830,7 @@ namespace GARVIREL
                 }
 
                 //  hundred force digit
-                nDigit = (int)(nValue / 10000);
+                nDigit = nValue / 10000;
                 if (bContinue || (nDigit > 0) || currentUnit == 3 || currentUnit == 4 || UnitNumber == 5)
                 {
                     pictDigit100P.Visible = true;
@@ -845,7 +844,7 @@ namespace GARVIREL
                 }
 
                 // force decade digit
-                nDigit = (int)(nValue / 1000);
+                nDigit = nValue / 1000;
                 if (bContinue && currentUnit < 3 || (nDigit > 0 || currentUnit == 2 || UnitNumber == 4 || UnitNumber == 5))
                 {
                     pictDigit10P.Visible = true;
@@ -857,18 +856,18 @@ namespace GARVIREL
                 {
                     pictDigit10P.Visible = false;
                 }
-                nDigit = (int)(nValue / 100);
+                nDigit = nValue / 100;
                 pictDigit1P.Visible = true;
                 pictDigit1P.Image = imageListDigits.Images[nDigit];
                 nValue = nValue % 100;
-                nDigit = (int)(nValue / 10);
+                nDigit = nValue / 10;
                 if (nDigit > 0 || currentUnit == 3)
                 {
                     if (!rdoLBOZ.Checked) // cleare for unit LB; OZ
                     {
                         pictSmallDigitU.Visible = true;
                         pictSmallDigitU.Image = imageListDigitSmall.Images[nDigit];
-                        nDigit = (int)(nValue % 10);
+                        nDigit = nValue % 10;
                         if (currentUnit == 4 && UnitNumber != 4)
                         {
                             pictLine.Visible = true;
@@ -941,7 +940,7 @@ namespace GARVIREL
                 }
                 else
                 {
-                    nDigit = (int)(nValue / 10000);
+                    nDigit = nValue / 10000;
                     if (nDigit > 0)
                     {
                         pictDigit10000P.Visible = true;
@@ -956,7 +955,7 @@ namespace GARVIREL
                 }
 
                 //  thousand digit
-                nDigit = (int)(nValue / 1000);
+                nDigit = nValue / 1000;
                 if (bContinue || (nDigit > 0))
                 {
                     pictDigit1000P.Visible = true;
@@ -968,7 +967,7 @@ namespace GARVIREL
                 {
                     pictDigit1000P.Visible = false;
                 }
-                nDigit = (int)(nValue / 100);
+                nDigit = nValue / 100;
                 if (bContinue || (nDigit > 0) || currentUnit == 3)
                 {
                     pictDigit100P.Visible = true;
@@ -980,7 +979,7 @@ namespace GARVIREL
                 {
                     pictDigit100P.Visible = false;
                 }
-                nDigit = (int)(nValue / 10);
+                nDigit = nValue / 10;
                 if (currentUnit == 3 && nDigit <= 0)
                 {
                     pictDigit10P.Visible = false;

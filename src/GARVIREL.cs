@@ -18,17 +18,17 @@ namespace GARVIREL {
 
         #region "Device parameters"
         private const int wVID = 0x4D9;
-        private const int wPID = unchecked((int)0x8010);
-        private const short DeviceON = unchecked((short)222);
-        private const short DeviceOFF = unchecked((short)223);
-        private const short DeviceHoldON = unchecked((short)128);
-        private const short DeviceHoldOFF = unchecked((short)4);
-        private const short OZ = unchecked((short)2);
-        private const short LBOZDec = unchecked((short)3);
-        private const short LBOZFract = unchecked((short)4);
-        private const short LB = unchecked((short)5);
-        private const short GM = unchecked((short)1);
-        private const short KG = unchecked((short)6);
+        private const int wPID = 0x8010;
+        private const short DeviceON = 222;
+        private const short DeviceOFF = 223;
+        private const short DeviceHoldON = 128;
+        private const short DeviceHoldOFF = 4;
+        private const short OZ = 2;
+        private const short LBOZDec = 3;
+        private const short LBOZFract = 4;
+        private const short LB = 5;
+        private const short GM = 1;
+        private const short KG = 6;
         #endregion
 
         #region "Shipping Type"
@@ -230,14 +230,14 @@ namespace GARVIREL {
             try {
                 byte[] ONOFFBUFFER = new byte[9];
 
-                ONOFFBUFFER[0] = byte.Parse("0");
-                ONOFFBUFFER[1] = byte.Parse("160");
-                ONOFFBUFFER[3] = byte.Parse("160");
+                ONOFFBUFFER[0] = 0;
+                ONOFFBUFFER[1] = 160;
+                ONOFFBUFFER[3] = 160;
 
                 if (isDeviceON && isConnected) {
                     int temp;
-                    temp = scaleCommand | byte.Parse("1") | byte.Parse("128");
-                    scaleCommand = byte.Parse(temp.ToString());
+                    temp = scaleCommand | 1 | 128;
+                    scaleCommand = (byte)temp;
                     ONOFFBUFFER[2] = scaleCommand;
 
                     Hold(false);
@@ -250,14 +250,14 @@ namespace GARVIREL {
                 } else {
                     int temp;
 
-                    temp = scaleCommand & byte.Parse("254") | byte.Parse("4");
+                    temp = scaleCommand & 254 | 4;
                     if (currentScale == 1) {
-                        temp = temp & byte.Parse("247") | byte.Parse("48");
+                        temp = temp & 247 | 48;
                     } else {
-                        temp = temp & byte.Parse("222") | byte.Parse("24");
+                        temp = temp & 222 | 24;
                     }
-                    temp = temp | byte.Parse("128");
-                    scaleCommand = byte.Parse(temp.ToString());
+                    temp = temp | 128;
+                    scaleCommand = (byte)temp;
                     ONOFFBUFFER[2] = scaleCommand;
 
                     timerRead.Interval = 400;
@@ -274,11 +274,11 @@ namespace GARVIREL {
                     } else {
                         if (currentScale == 1)   //Gram
                         {
-                            ChangeUnit((byte)7);
+                            ChangeUnit(7);
                             rdoKg.Checked = true;
                         } else // pound-ounce
                           {
-                            ChangeUnit((byte)3);
+                            ChangeUnit(3);
                             rdoLBOZFract.Checked = true;
                         }
                         isDeviceON = true;
@@ -502,7 +502,7 @@ namespace GARVIREL {
 
         private void GARVIREL_Load(object sender, EventArgs e) {
             isDeviceON = false;
-            scaleCommand = byte.Parse("255");
+            scaleCommand = 255;
 
             UnitNumber = 3;
             currentUnit = 4;
@@ -523,15 +523,15 @@ namespace GARVIREL {
             } else {
                 frm.Text = "Postal Scale - ";
                 configFilter = (ConfigHelper)ConfigurationManager.GetSection("USPS");
-                frm.BackColor = System.Drawing.Color.FromArgb((int)(((byte)(255))), (int)(((byte)(1))), (int)(((byte)(62))), (int)(((byte)(145))));
-                msOptions.BackColor = System.Drawing.Color.FromArgb((int)(((byte)(255))), (int)(((byte)(1))), (int)(((byte)(62))), (int)(((byte)(145))));
-                statusStrip1.BackColor = System.Drawing.Color.FromArgb((int)(((byte)(255))), (int)(((byte)(1))), (int)(((byte)(62))), (int)(((byte)(145))));
+                frm.BackColor = System.Drawing.Color.FromArgb(255, 1, 62, 145);
+                msOptions.BackColor = System.Drawing.Color.FromArgb(255, 1, 62, 145);
+                statusStrip1.BackColor = System.Drawing.Color.FromArgb(255, 1, 62, 145);
                 tsmOptions.ForeColor = System.Drawing.Color.White;
                 frm.ForeColor = System.Drawing.Color.White;
                 btnHold.ForeColor = System.Drawing.Color.Black;
                 btnONOFF.ForeColor = System.Drawing.Color.Black;
                 btnTare.ForeColor = System.Drawing.Color.Black;
-                statusStrip1.BackColor = System.Drawing.Color.FromArgb((int)(((byte)(255))), (int)(((byte)(1))), (int)(((byte)(62))), (int)(((byte)(145))));
+                statusStrip1.BackColor = System.Drawing.Color.FromArgb(255, 1, 62, 145);
             }
 
             if (configFilter != null) {
@@ -571,9 +571,9 @@ namespace GARVIREL {
             ReadWeight();
 
             if (currentScale == 0) {
-                ChangeUnit((byte)3);
+                ChangeUnit(3);
             } else {
-                ChangeUnit((byte)7);
+                ChangeUnit(7);
             }
             timerRead.Enabled = true;
 
@@ -678,19 +678,19 @@ namespace GARVIREL {
                 if (isHold) {
                     HoldFlashTimes = 0;
                     pictLock.Visible = true;
-                    temp = scaleCommand & byte.Parse("251");
+                    temp = scaleCommand & 251;
                 } else {
                     pictLock.Visible = false;
-                    temp = scaleCommand | byte.Parse("4");
+                    temp = scaleCommand | 4;
                 }
 
-                HoldBUFFER[0] = byte.Parse("0");
-                HoldBUFFER[1] = byte.Parse("160");
-                HoldBUFFER[3] = byte.Parse("160");
+                HoldBUFFER[0] = 0;
+                HoldBUFFER[1] = 160;
+                HoldBUFFER[3] = 160;
 
-                temp = temp | byte.Parse("128");
+                temp = temp | 128;
 
-                scaleCommand = byte.Parse(temp.ToString());
+                scaleCommand = (byte)temp;
                 HoldBUFFER[2] = scaleCommand;
 
                 ExecuteCommand(HoldBUFFER);
