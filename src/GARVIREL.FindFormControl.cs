@@ -31,7 +31,7 @@ namespace GARVIREL
                         }
                         switch (iPage)
                         {
-                            case 1:
+                            case Fedex:
                                 {
                                     if (htmlDoc.url.ToUpper().Contains("FEDEX") == true)
                                     {
@@ -69,7 +69,7 @@ namespace GARVIREL
                                     }
                                 }
                                 break;
-                            case 2:
+                            case USPS:
                                 {
                                     if (htmlDoc.url.ToUpper().Contains("USPS") == true)
                                     {
@@ -211,7 +211,7 @@ namespace GARVIREL
                                     }
                                 }
                                 break;
-                            case 3:
+                            case UPS:
                                 {
                                     if (htmlDoc.url.ToUpper().Contains("UPS") == true)
                                     {

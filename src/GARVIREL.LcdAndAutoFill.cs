@@ -257,7 +257,7 @@ namespace GARVIREL
             {
                 switch(iPage)
                 {
-                    case 1:
+                    case Fedex:
                         //FedEx   www.fedex.com 
                         if (wbrElmFedex != null)
                         {
@@ -289,7 +289,7 @@ namespace GARVIREL
                             wbrElmFedexTruckLoadEntry4.setAttribute("value", sWebDataLBOnly, 0);
                         }
                         break;
-                    case 2:
+                    case USPS:
                         //USPS   www.usps.com 
                         AutoFillUSPSExt();
                         if (wbrElmUSPSPound != null && wbrElmUSPSOunces != null)
@@ -298,7 +298,7 @@ namespace GARVIREL
                             wbrElmUSPSOunces.setAttribute("value", sWebDataOZRounded, 0);
                         }
                         break;
-                    case 3:
+                    case UPS:
                         //UPS   www.ups.com
                         if (wbrElmUPS1 != null)
                         {
@@ -352,18 +352,18 @@ namespace GARVIREL
             {
                 switch (iPage)
                 {
-                    case 1:
+                    case Fedex:
                         wbrElmFedex = null;
                         wbrElmFedexNonSecureForm0 = null;
                         wbrElmFedexTruckLoadEntry0 = null;
                         wbrElmFedexHome = null;
                         wbrElmFedexStandalone = null;
                         break;
-                    case 2:
+                    case USPS:
                         wbrElmUSPSPound = null;
                         wbrElmUSPSOunces = null;
                         break;
-                    case 3:
+                    case UPS:
                         wbrElmUPS1 = null;
                         wbrElmUPS2 = null;
                         wbrElmUPS3 = null;

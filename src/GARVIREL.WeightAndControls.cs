@@ -523,25 +523,25 @@ namespace GARVIREL
                     {
                         if (wbrElmFedex == null || wbrElmFedexNonSecureForm0 == null || wbrElmFedexTruckLoadEntry0 == null || wbrElmFedexStandalone == null || wbrElmFedexHome == null)
                         {
-                            FindFormControl(1);
+                            FindFormControl(Fedex);
                         }
-                        AutoFill(1);
+                        AutoFill(Fedex);
                     }
                     if (tsmiSendWToUSPS.Checked)
                     {
                         if (wbrElmUSPSOunces == null || wbrElmUSPSPound == null || (!FindUSPSExt[0] && !FindUSPSExt[1] && !FindUSPSExt[2] && !FindUSPSExt[3] && !FindUSPSExt[4] && !FindUSPSExt[5] && !FindUSPSExt[6] && !FindUSPSExt[7]))
                         {
-                            FindFormControl(2);
+                            FindFormControl(USPS);
                         }
-                        AutoFill(2);
+                        AutoFill(USPS);
                     }
                     if (tsmiSendWToUPS.Checked)
                     {
                         if ((wbrElmUPS1 == null && wbrElmUPS3 == null && wbrElmUPS2 == null) || wbrElmUPSfreightServiceWeight == null || wbrElmUPSGroundFreight1 == null || wbrElmUPSAirFreight1 == null || wbrElmUPSTruckload == null || wbrElmUPSOcean == null)
                         {
-                            FindFormControl(3);
+                            FindFormControl(UPS);
                         }
-                        AutoFill(3);
+                        AutoFill(UPS);
                     }
                 }
             }
@@ -662,7 +662,7 @@ namespace GARVIREL
                 timerHold.Enabled = false;
                 tHold.Enabled = false;
                 ModeHold = false;
-                holdCommand = scaleCommand | 4;
+                holdCommand = scaleCommand | DeviceHoldOFF;
                 scaleCommand = (byte)holdCommand;
             }
         }

@@ -250,7 +250,7 @@ namespace GARVIREL {
                 } else {
                     int temp;
 
-                    temp = scaleCommand & 254 | 4;
+                    temp = scaleCommand & 254 | DeviceHoldOFF;
                     if (currentScale == 1) {
                         temp = temp & 247 | 48;
                     } else {
@@ -681,7 +681,7 @@ namespace GARVIREL {
                     temp = scaleCommand & 251;
                 } else {
                     pictLock.Visible = false;
-                    temp = scaleCommand | 4;
+                    temp = scaleCommand | DeviceHoldOFF;
                 }
 
                 HoldBUFFER[0] = 0;
