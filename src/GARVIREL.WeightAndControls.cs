@@ -14,9 +14,9 @@ namespace GARVIREL
         {
             float nValue = 0;
             int gram;
-            int ozflag = 0;
-            int pflag = 0;
-            int by = 0;
+            int ozDenominator = 0;
+            int ozNumerator = 0;
+            int lbDigits = 0;
             // calc the weight
 
             if (comboBoxModel.SelectedItem.ToString() == "PP-330N")
@@ -71,7 +71,7 @@ namespace GARVIREL
                     break;
                 case 2: // 0 +0+2
                 case 130: // 130 1000 0010 |+-0+2
-                    by = (int)(nValue / 0.4536 + 0.5) * 10;
+                    lbDigits = (int)(nValue / 0.4536 + 0.5) * 10;
                     gram = (int)(nValue / 2.835 + 0.5);
                     if (InFeatureReportBuffer[1] == 130)
                         gram = -gram;
@@ -93,80 +93,80 @@ namespace GARVIREL
                         pictLock.Visible = false;
                     }
                     wlb = (int)(nValue / 453.6);
-                    by = (int)(nValue / 0.4536 + 0.5) * 10;
+                    lbDigits = (int)(nValue / 0.4536 + 0.5) * 10;
                     gram = (int)((nValue - wlb * 453.6) / 28.35);
-                    pflag = (int)((nValue - wlb * 453.6 - gram * 28.35) / 3.54375 + 0.5);
+                    ozNumerator = (int)((nValue - wlb * 453.6 - gram * 28.35) / 3.54375 + 0.5);
                     gram = (int)((nValue - wlb * 453.6) / 2.835 + 0.5);
-                    pflag = gram % 10;
+                    ozNumerator = gram % 10;
                     gram = gram / 10;
                     if (rdoLBOZFract.Checked)
                     {
-                        switch (pflag)
+                        switch (ozNumerator)
                         {
                             case 0:
-                                pflag = 0;
-                                ozflag = 0;
+                                ozNumerator = 0;
+                                ozDenominator = 0;
                                 break;
                             case 1:
                                 if (comboBoxModel.SelectedItem.ToString() == "PS-75USB" || comboBoxModel.SelectedItem.ToString() == "PP-70N")
                                 {
-                                    pflag = 1;
-                                    ozflag = 4;
+                                    ozNumerator = 1;
+                                    ozDenominator = 4;
                                 }
                                 else
                                 {
-                                    pflag = 1;
-                                    ozflag = 8;
+                                    ozNumerator = 1;
+                                    ozDenominator = 8;
                                 }
                                 break;
                             case 2:
                             case 3:
-                                pflag = 1;
-                                ozflag = 4;
+                                ozNumerator = 1;
+                                ozDenominator = 4;
                                 break;
                             case 4:
                                 if (comboBoxModel.SelectedItem.ToString() == "PS-75USB" || comboBoxModel.SelectedItem.ToString() == "PP-70N")
                                 {
-                                    pflag = 1;
-                                    ozflag = 2;
+                                    ozNumerator = 1;
+                                    ozDenominator = 2;
                                 }
                                 else
                                 {
-                                    pflag = 3;
-                                    ozflag = 8;
+                                    ozNumerator = 3;
+                                    ozDenominator = 8;
                                 }
                                 break;
                             case 5:
-                                pflag = 1;
-                                ozflag = 2;
+                                ozNumerator = 1;
+                                ozDenominator = 2;
                                 break;
                             case 6:
                                 if (comboBoxModel.SelectedItem.ToString() == "PS-75USB" || comboBoxModel.SelectedItem.ToString() == "PP-70N")
                                 {
-                                    pflag = 1;
-                                    ozflag = 2;
+                                    ozNumerator = 1;
+                                    ozDenominator = 2;
                                 }
                                 else
                                 {
-                                    pflag = 5;
-                                    ozflag = 8;
+                                    ozNumerator = 5;
+                                    ozDenominator = 8;
                                 }
                                 break;
                             case 7:
                             case 8:
-                                pflag = 3;
-                                ozflag = 4;
+                                ozNumerator = 3;
+                                ozDenominator = 4;
                                 break;
                             case 9:
                                 if (comboBoxModel.SelectedItem.ToString() == "PS-75USB" || comboBoxModel.SelectedItem.ToString() == "PP-70N")
                                 {
-                                    pflag = 3;
-                                    ozflag = 4;
+                                    ozNumerator = 3;
+                                    ozDenominator = 4;
                                 }
                                 else
                                 {
-                                    pflag = 7;
-                                    ozflag = 8;
+                                    ozNumerator = 7;
+                                    ozDenominator = 8;
                                 }
                                 break;
                         }
@@ -178,7 +178,7 @@ namespace GARVIREL
                         // flag = 3 +0+3 LB:OZ:0 or flag =7 +0+7, LB:OZ:4
                         currentUnit = 3;
                         DisplayUnit(3);
-                        DrawDigits(wlb * 10000 + gram * 100 + pflag * 10 + ozflag);
+                        DrawDigits(wlb * 10000 + gram * 100 + ozNumerator * 10 + ozDenominator);
 
                     }
                     else
@@ -188,16 +188,16 @@ namespace GARVIREL
                         {
                             if (comboBoxModel.SelectedItem.ToString() == "PS-75USB" || comboBoxModel.SelectedItem.ToString() == "PP-70N")
                             {
-                                double d = by / 10000.0;
-                                by = (int)(Math.Round(d, 1) * 1000);
+                                double d = lbDigits / 10000.0;
+                                lbDigits = (int)(Math.Round(d, 1) * 1000);
                             }
                             DisplayUnit(5);
-                            DrawDigits(by);
+                            DrawDigits(lbDigits);
                         }
                         else
                         {
                             DisplayUnit(4);
-                            DrawDigits(wlb * 10000 + gram * 100 + pflag * 10 + ozflag);
+                            DrawDigits(wlb * 10000 + gram * 100 + ozNumerator * 10 + ozDenominator);
                         }
                     }
 
@@ -289,12 +289,12 @@ namespace GARVIREL
                 {
                     if (rdoLBOZ.Checked || rdoLBOZDec.Checked || rdoLBOZFract.Checked)
                     {
-                        double d = by / 10000.0;
-                        by = (int)(Math.Round(d, 1) * 1000);
+                        double d = lbDigits / 10000.0;
+                        lbDigits = (int)(Math.Round(d, 1) * 1000);
                     }
                 }
                 float wtKg = 0, wtLB = 0;
-                wtLB = (by) / 10000.0f;
+                wtLB = (lbDigits) / 10000.0f;
                 wtKg = nValue / 1000.0f;
                 if (comboBoxModel.SelectedItem.ToString() == "PS-75USB" || comboBoxModel.SelectedItem.ToString() == "PP-70N")
                 {
@@ -358,27 +358,27 @@ namespace GARVIREL
             try
             {
                 byte[] OutFeatureReportBuffer = new byte[9];
-                int UnitsReceiveCalibrationWeight = 0;
+                int unitCommand = 0;
 
                 OutFeatureReportBuffer[0] = 0;
                 OutFeatureReportBuffer[1] = 160;
                 switch (unit)
                 {
-                    case 1: UnitsReceiveCalibrationWeight = scaleCommand | 56; break;
-                    case 2: UnitsReceiveCalibrationWeight = (scaleCommand & 247) | 48; break;
-                    case 3: UnitsReceiveCalibrationWeight = (scaleCommand & 239) | 40; break;
-                    case 4: UnitsReceiveCalibrationWeight = (scaleCommand & 223) | 24; break;
+                    case 1: unitCommand = scaleCommand | 56; break;
+                    case 2: unitCommand = (scaleCommand & 247) | 48; break;
+                    case 3: unitCommand = (scaleCommand & 239) | 40; break;
+                    case 4: unitCommand = (scaleCommand & 223) | 24; break;
                 }
-                UnitsReceiveCalibrationWeight = UnitsReceiveCalibrationWeight & 126;
-                scaleCommand = (byte)UnitsReceiveCalibrationWeight;
+                unitCommand = unitCommand & 126;
+                scaleCommand = (byte)unitCommand;
                 OutFeatureReportBuffer[2] = scaleCommand;
                 OutFeatureReportBuffer[3] = 160;
                 if (ExecuteCommand(OutFeatureReportBuffer))
                 {
                     lblError.Text = "Success";
                 }
-                UnitsReceiveCalibrationWeight = UnitsReceiveCalibrationWeight | 128;
-                scaleCommand = (byte)UnitsReceiveCalibrationWeight;
+                unitCommand = unitCommand | 128;
+                scaleCommand = (byte)unitCommand;
                 OutFeatureReportBuffer[2] = scaleCommand;
                 OutFeatureReportBuffer[3] = 160;
                 if (ExecuteCommand(OutFeatureReportBuffer))
@@ -410,14 +410,14 @@ namespace GARVIREL
                 OutFeatureReportBuffer[3] = 0;
                 TareFlashTimes = 0;
                 tTare.Enabled = true;
-                int num = (scaleCommand & 253) | 128;
-                scaleCommand = (byte)num;
+                int tareCommand = (scaleCommand & 253) | 128;
+                scaleCommand = (byte)tareCommand;
                 OutFeatureReportBuffer[2] = scaleCommand;
                 ExecuteCommand(OutFeatureReportBuffer);
                 System.Threading.Thread.Sleep(320);
                 timerTare.Enabled = false;
-                num = scaleCommand | 2;
-                scaleCommand = (byte)num;
+                tareCommand = scaleCommand | 2;
+                scaleCommand = (byte)tareCommand;
                 OutFeatureReportBuffer[2] = scaleCommand;
                 ExecuteCommand(OutFeatureReportBuffer);
             }

@@ -140,7 +140,7 @@ namespace GARVIREL {
         int currentScale;
         int dotunit;
 
-        int a;
+        int basicUnit;
         int wlb;
 
         bool currentStatus;
@@ -716,12 +716,12 @@ namespace GARVIREL {
                 }
             }
 
-            a = currentUnit;
-            if (index == 4 && a == 4) {
-                a = 3;
+            basicUnit = currentUnit;
+            if (index == 4 && basicUnit == 4) {
+                basicUnit = 3;
             }
 
-            ChangeUnitBasic(a);
+            ChangeUnitBasic(basicUnit);
             Thread.Sleep(200);
             timerRead.Enabled = true;
         }
