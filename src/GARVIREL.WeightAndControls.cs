@@ -562,7 +562,6 @@ namespace GARVIREL
                 found = FindTheHid();
                 if (found)
                 {
-                    found = false;
                     found = ReadDevice();
                     isConnected = true;
                     tssDeviceStatus.Text = "Scale connected";
@@ -607,7 +606,6 @@ namespace GARVIREL
                 {
                     bRet = false;
                     myInputReport.Read(_ReadHandle, _HIDHandle, _WriteHandle, ref _MyDeviceDetected, ref InFeatureReportBuffer, ref bRet);
-                    string strInformation = System.BitConverter.ToString(InFeatureReportBuffer);
 
                     if (bRet)
                     {

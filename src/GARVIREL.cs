@@ -338,8 +338,6 @@ namespace GARVIREL {
 
                 HID_GARVIREL_Application.HidApiDeclarations.HidD_GetHidGuid(ref _HidGuid);
 
-                string strGuid = _HidGuid.ToString();
-
                 // Fills an array with the device path names of all attached HIDs.
                 result = _MyDeviceManagement.FindDeviceFromGuid(_HidGuid, ref _DevicePathName);
 
